@@ -32,6 +32,7 @@ public class ProgramTests
     {
         var lines = Run("PLINQExtensions").TrimEnd().Split(Environment.NewLine);
         Assert.Equal(Enumerable.Range(0, 200).Select(n => n.ToString()), lines.Take(200));
-        Assert.Matches(@"^Elapsed: \d+$", Assert.Single(lines.Skip(200)));
+        var elapsed = Assert.Single(lines.Skip(200)).Split("Elapsed: ");
+        Assert.True(double.Parse(elapsed[1]) > 0);
     }
 }

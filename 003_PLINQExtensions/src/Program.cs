@@ -23,7 +23,7 @@ namespace PLINQExtensions
 
             sw.Stop();
 
-            Console.WriteLine("Elapsed: " + sw.Elapsed.Seconds);
+            Console.WriteLine("Elapsed: " + sw.Elapsed.TotalSeconds);
             Console.ReadLine();
         }
 
