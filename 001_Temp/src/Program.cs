@@ -12,9 +12,9 @@ namespace Temp
     {
         static void Main(string[] args)
         {
-            List<string> s = new List<string>();
+            List<string> strings = new List<string>();
             // Deferred: nothing executes until enumerated.
-            var list = s.Select(l => l.AsParallel());
+            var queries = strings.Select(l => l.AsParallel());
 
         }
     }
