@@ -29,7 +29,7 @@ namespace PLINQExtensions
 
         private static int ExpensiveFunc(int x)
         {
-            System.Threading.Thread.Sleep(1);
+            Thread.Sleep(1);
             return x;
         }
     }
